@@ -2,6 +2,7 @@ using System;
 using System.Net.Mail;
 using System.Net;
 using System.Configuration;
+using _dragonflyTracingLib;
 
 namespace OhioDPSPurchaseReporting
 {
@@ -54,7 +55,7 @@ namespace OhioDPSPurchaseReporting
                     message.Dispose();
                     message = null;
                     Logging.LogError(ex);
-                    Logging.WriteToLog("An error was encountered attempting to send the email confirmation.  " + ex, Logging.Logtype.Summary);
+                    Logging.WriteToLog("An error was encountered attempting to send the email confirmation.  " + ex, Logging.Logtype.information);
                 }
             }
         }

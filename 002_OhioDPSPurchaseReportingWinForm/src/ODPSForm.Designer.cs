@@ -1,4 +1,3 @@
-using OhioDPSPurchaseReporting.WinForm.Ninja;
 namespace OhioDPSPurchaseReporting.WinForm
 {
     partial class ODPSForm

@@ -1,4 +1,3 @@
-using OhioDPSPurchaseReporting.WinForm.Ninja;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -15,6 +14,7 @@ using OhioDPSPurchaseReporting.Models.Transfer;
 using OhioDPSPurchaseReporting.Helpers;
 using System.Threading.Tasks;
 using OhioDPSPurchaseReporting.Models;
+using _dragonflyTracingLib;
 
 
 
@@ -210,7 +210,7 @@ namespace OhioDPSPurchaseReporting.WinForm
 
             var configinfo = new ConfigInformation()
             {
-                filtertype = rbReceiptNumber.Checked ? FilterTypes.receipts : rbTicketNumber.Checked ? FilterTypes.ticket : FilterTypes.date,
+                filtertype = rbReceiptNumber.Checked ? FilterTypes.Receipt : rbTicketNumber.Checked ? FilterTypes.Ticket : FilterTypes.Date,
                 runsilent = isSilent
             };
 
@@ -224,17 +224,17 @@ namespace OhioDPSPurchaseReporting.WinForm
 
             switch (config.Instance.information.filtertype)
             {
-                case FilterTypes.receipts:
+                case FilterTypes.Receipt:
                     // Empty boxes become 0. Non-numeric text throws FormatException, which
                     // RunProcess catches and logs.
                     config.Instance.information.beginreceipt = !string.IsNullOrEmpty(txtBeginReceipt.Text) ? Convert.ToInt64(txtBeginReceipt.Text) : 0;
                     config.Instance.information.endreceipt = !string.IsNullOrEmpty(txtEndReceipt.Text) ? Convert.ToInt64(txtEndReceipt.Text) : 0;
                     break;
-                case FilterTypes.ticket:
+                case FilterTypes.Ticket:
                     config.Instance.information.beginticket = !string.IsNullOrEmpty(txtBeginTicket.Text) ? Convert.ToInt64(txtBeginTicket.Text) : 0;
                     config.Instance.information.endticket = !string.IsNullOrEmpty(txtEndTicket.Text) ? Convert.ToInt64(txtEndTicket.Text) : 0;
                     break;
-                case FilterTypes.date:
+                case FilterTypes.Date:
                     config.Instance.information.begindate = dtpBeginDate.Value;
                     config.Instance.information.enddate = dtpEndDate.Value;
                     break;

@@ -3,6 +3,274 @@
 namespace OhioDPSPurchaseReporting.ScrapDealerWebService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Runtime.Serialization.CollectionDataContractAttribute(Name="ArrayOfBase64Binary", Namespace="http://tempuri.org/", ItemName="base64Binary")]
+    public class ArrayOfBase64Binary : System.Collections.Generic.List<byte[]> {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class AuthenticateRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="Authenticate", Namespace="http://tempuri.org/", Order=0)]
+        public OhioDPSPurchaseReporting.ScrapDealerWebService.AuthenticateRequestBody Body;
+        
+        public AuthenticateRequest() {
+        }
+        
+        public AuthenticateRequest(OhioDPSPurchaseReporting.ScrapDealerWebService.AuthenticateRequestBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class AuthenticateRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string userName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string password;
+        
+        public AuthenticateRequestBody() {
+        }
+        
+        public AuthenticateRequestBody(string userName, string password) {
+            this.userName = userName;
+            this.password = password;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class AuthenticateResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="AuthenticateResponse", Namespace="http://tempuri.org/", Order=0)]
+        public OhioDPSPurchaseReporting.ScrapDealerWebService.AuthenticateResponseBody Body;
+        
+        public AuthenticateResponse() {
+        }
+        
+        public AuthenticateResponse(OhioDPSPurchaseReporting.ScrapDealerWebService.AuthenticateResponseBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class AuthenticateResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string AuthenticateResult;
+        
+        public AuthenticateResponseBody() {
+        }
+        
+        public AuthenticateResponseBody(string AuthenticateResult) {
+            this.AuthenticateResult = AuthenticateResult;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class ScrapDealerTransactionRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="ScrapDealerTransaction", Namespace="http://tempuri.org/", Order=0)]
+        public OhioDPSPurchaseReporting.ScrapDealerWebService.ScrapDealerTransactionRequestBody Body;
+        
+        public ScrapDealerTransactionRequest() {
+        }
+        
+        public ScrapDealerTransactionRequest(OhioDPSPurchaseReporting.ScrapDealerWebService.ScrapDealerTransactionRequestBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class ScrapDealerTransactionRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string authToken;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string facilityRegNumber;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string txnNumber;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=3)]
+        public string firstName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=4)]
+        public string middleName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=5)]
+        public string lastName;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=6)]
+        public string suffix;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=7)]
+        public string add1;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=8)]
+        public string add2;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=9)]
+        public string city;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=10)]
+        public string state;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=11)]
+        public string zip;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=12)]
+        public string txnDateTime;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=13)]
+        public byte[] idCardImage;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=14)]
+        public byte[] photoOfSeller;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=15)]
+        public string bulkContainerDesc;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=16)]
+        public string numberOfBulkContainers;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=17)]
+        public string weightOfBulkContainers;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=18)]
+        public ArrayOfBase64Binary bulkContainerPhoptos;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=19)]
+        public string licensePlateNumner;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=20)]
+        public string licensePlateIssueState;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=21)]
+        public string metalArticlesNotRecyclableDesc;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=22)]
+        public string weightOfMetalArticlesNotRecyclable;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=23)]
+        public string recycMaterilasNotSpecialPurchaseArticles;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=24)]
+        public string recycMaterialsSpecialPurchaseArticles;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=25)]
+        public ArrayOfBase64Binary recycMaterialsSpecialPurchaseArticlePhotos;
+        
+        public ScrapDealerTransactionRequestBody() {
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class ScrapDealerTransactionResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="ScrapDealerTransactionResponse", Namespace="http://tempuri.org/", Order=0)]
+        public OhioDPSPurchaseReporting.ScrapDealerWebService.ScrapDealerTransactionResponseBody Body;
+        
+        public ScrapDealerTransactionResponse() {
+        }
+        
+        public ScrapDealerTransactionResponse(OhioDPSPurchaseReporting.ScrapDealerWebService.ScrapDealerTransactionResponseBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class ScrapDealerTransactionResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int ScrapDealerTransactionResult;
+        
+        public ScrapDealerTransactionResponseBody() {
+        }
+        
+        public ScrapDealerTransactionResponseBody(int ScrapDealerTransactionResult) {
+            this.ScrapDealerTransactionResult = ScrapDealerTransactionResult;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class ValidateScrapDealerTransactionRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="ValidateScrapDealerTransaction", Namespace="http://tempuri.org/", Order=0)]
+        public OhioDPSPurchaseReporting.ScrapDealerWebService.ValidateScrapDealerTransactionRequestBody Body;
+        
+        public ValidateScrapDealerTransactionRequest() {
+        }
+        
+        public ValidateScrapDealerTransactionRequest(OhioDPSPurchaseReporting.ScrapDealerWebService.ValidateScrapDealerTransactionRequestBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class ValidateScrapDealerTransactionResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="ValidateScrapDealerTransactionResponse", Namespace="http://tempuri.org/", Order=0)]
+        public OhioDPSPurchaseReporting.ScrapDealerWebService.ValidateScrapDealerTransactionResponseBody Body;
+        
+        public ValidateScrapDealerTransactionResponse() {
+        }
+        
+        public ValidateScrapDealerTransactionResponse(OhioDPSPurchaseReporting.ScrapDealerWebService.ValidateScrapDealerTransactionResponseBody Body) {
+            this.Body = Body;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class ValidateScrapDealerTransactionResponseBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int ValidateScrapDealerTransactionResult;
+        
+        public ValidateScrapDealerTransactionResponseBody() {
+        }
+        
+        public ValidateScrapDealerTransactionResponseBody(int ValidateScrapDealerTransactionResult) {
+            this.ValidateScrapDealerTransactionResult = ValidateScrapDealerTransactionResult;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
     public partial class ValidateScrapDealerTransactionRequestBody {
