@@ -39,17 +39,15 @@ namespace OhioDPSPurchaseReporting.Helpers
                     }
 
                     var results = query.ToList();
-                    // Every line item is stamped with the highest receipt number among all loaded
-                    // rows, not its own, so all tickets in one run report the same transnum.
-                    // int.Parse throws on a non-numeric receipt, and the outer catch then returns
-                    // null for the whole batch. For example, receipts "17", "203" and "45" give
-                    // "203" on every ticket.
-                    var tickets = results.Select(ap => new TicketInformation
+                    // Each ticket is reported under the highest receipt number among its own line
+                    // items. int.Parse throws on a non-numeric receipt, and the outer catch then
+                    // returns null for the whole batch.
+                    var tickets = results.GroupBy(ap => ap.TicketHead).Select(lines => new TicketInformation
                     {
-                        TicketHead = ap.TicketHead,
+                        TicketHead = lines.Key,
                         ReceiptNumber =
-                            results.Max(r => int.Parse(r.AccountsPayableCashier1.ReceiptNumber)).ToString()
-                    }).Distinct();
+                            lines.Max(r => int.Parse(r.AccountsPayableCashier1.ReceiptNumber)).ToString()
+                    });
 
                     foreach (var ticket in tickets)
                     {
