@@ -29,9 +29,9 @@ namespace OhioDPSPurchaseReporting
             MailAddress from = new MailAddress("noreply@purchase-reporting.example");
             // Subject and Body
             MailMessage message = new MailMessage(from, to);
-            // When Logging.errorfilename is null or empty, the subject reads "with no errors".
-            // Otherwise "" is concatenated with " errors", so the text reads "with  errors".
-            message.Subject = string.Format("{0} ODPS purchase upload processed with {1}", now, (string.IsNullOrEmpty(Logging.errorfilename) ? "no" : "") + " errors");
+            // When Logging.errorfilename is null or empty, the subject reads "with no errors",
+            // otherwise "with errors".
+            message.Subject = string.Format("{0} ODPS purchase upload processed with {1}", now, (string.IsNullOrEmpty(Logging.errorfilename) ? "no " : "") + "errors");
             message.Body = string.Format("Attached you'll find the result of the ODPS purchase upload attempted {0}.  Please review the file, make necessary corrections, and re-submit problem tickets if needed.", now);
             // Attachment
             Attachment attachment = new Attachment(attachtmentpath);

@@ -95,7 +95,7 @@ namespace OhioDPSPurchaseReporting.WinForm
         public void RunSilent()
         {
             RunProcess(false, true);
-            SaveUserEntries();
+            SaveUserEntries(true);
         }
 
 
@@ -275,9 +275,9 @@ namespace OhioDPSPurchaseReporting.WinForm
 
             if (transferresults.successlist.Count > 0)
             {
-                // Takes the success entry with the highest number parsed from transnum after its
-                // first two characters. Entries that don't parse sort as 0.
-                var lastreceipt = transferresults.successlist.OrderByDescending(v => { int rint = 0; int.TryParse(v.transnum.Substring(2), out rint); return rint; }).First();
+                // Takes the success entry with the highest receipt number parsed from transnum.
+                // Entries that don't parse sort as 0.
+                var lastreceipt = transferresults.successlist.OrderByDescending(v => { int rint = 0; int.TryParse(v.transnum, out rint); return rint; }).First();
                 // The last receipt only moves forward; an empty box counts as no earlier receipt.
                 if (string.IsNullOrEmpty(txtLastReceiptSent.Text) || Convert.ToInt32(lastreceipt.transnum) > Convert.ToInt32(txtLastReceiptSent.Text))
                 {
@@ -415,7 +415,7 @@ namespace OhioDPSPurchaseReporting.WinForm
         /// Builds the settings from the form rather than from UserInformation. This runs on every
         /// close and after every silent run.
         /// </summary>
-        private void SaveUserEntries()
+        private void SaveUserEntries(bool isSilent = false)
         {
             var userinfo = new UserInformation()
             {
@@ -445,6 +445,11 @@ namespace OhioDPSPurchaseReporting.WinForm
             if (cbYardList.SelectedValue != null && Guid.TryParse(cbYardList.SelectedValue.ToString(), out yardId))
             {
                 userinfo.YardId = yardId;
+            }
+            else if (isSilent)
+            {
+                // A silent run never fills the yard list, so it keeps the saved yard.
+                userinfo.YardId = UserInformation.YardId;
             }
 
             Serialize(userinfo);
