@@ -160,7 +160,7 @@ namespace OhioDPSPurchaseReporting.WinForm
                     // In interactive runs this prompt appears after both success and failure.
                     if (MessageBox.Show("Process completed.  View summary log file?", "View summary?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        System.Diagnostics.Process.Start(Logging.summaryfilename);
+                        OpenFile(Logging.summaryfilename);
                     }
                 }
                 setViewLogEnabled();
@@ -652,12 +652,28 @@ namespace OhioDPSPurchaseReporting.WinForm
             {
                 try
                 {
-                    System.Diagnostics.Process.Start(fileDialog.FileName);
+                    OpenFile(fileDialog.FileName);
                 }
                 catch (Exception ex)
                 {                    
                     MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Opens the file with its associated program. Mono on Linux cannot open a document that
+        /// way, so xdg-open is asked for it there.
+        /// </summary>
+        private static void OpenFile(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(path);
             }
         }
 
