@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using OhioDPSPurchaseReporting.WinForm;
 using Xunit;
@@ -64,6 +65,27 @@ namespace OhioDPSPurchaseReporting.Tests
             Assert.False(saved.SendEmailConfirmation);
             Assert.Equal("ops@example.com", saved.EmailAddress);
             Assert.Equal(Guid.Empty, saved.YardId);
+        }
+
+        [Fact]
+        public void SearchPutsTheChosenFolderInTheBox()
+        {
+            WriteSettings(ClassicUser());
+            using (var form = new ODPSForm())
+            {
+                form.Show();
+                var captions = ClickAnswering(Find<Button>(form, "cmdDragonFolder"), dialog =>
+                {
+                    var tree = dialog.Controls.OfType<TreeView>().Single();
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "Personal");
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                });
+
+                Assert.Equal(new[] { "Browse For Folder" }, captions);
+                var folder = Find<TextBox>(form, "txtDragonFolder");
+                Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal), folder.Text);
+                Assert.True(folder.ReadOnly);
+            }
         }
 
         [Fact]

@@ -123,6 +123,33 @@ namespace OhioDPSPurchaseReporting.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        /// <summary>
+        /// Clicks the button and answers each modal window that it opens, message boxes and
+        /// dialogs alike; returns their captions.
+        /// </summary>
+        public static List<string> ClickAnswering(Button button, Action<Form> answer)
+        {
+            var captions = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (var modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    captions.Add(modal.Text);
+                    answer(modal);
+                }
+            };
+            timer.Start();
+            button.PerformClick();
+            timer.Dispose();
+            return captions;
+        }
+
+        public static void AnswerNo(Form modal)
+        {
+            modal.DialogResult = DialogResult.No;
+        }
+
         public static void ResetLogs(bool isTest = false)
         {
             Logging.isTest = isTest;

@@ -40,25 +40,6 @@ namespace OhioDPSPurchaseReporting.Tests
             return form;
         }
 
-        /// <summary>Clicks the button and answers No to each message box it shows.</summary>
-        private static List<string> ClickAnsweringNo(Button button)
-        {
-            var captions = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    captions.Add(box.Text);
-                    box.DialogResult = DialogResult.No;
-                }
-            };
-            timer.Start();
-            button.PerformClick();
-            timer.Dispose();
-            return captions;
-        }
-
         private static string RunSilent(UserInformation saved)
         {
             WriteSettings(saved);
@@ -76,7 +57,7 @@ namespace OhioDPSPurchaseReporting.Tests
             using (var form = OpenWindow(_standIns.User()))
             {
                 Find<TextBox>(form, "txtEndReceipt").Text = "1500";
-                Assert.Equal(new[] { "View summary?" }, ClickAnsweringNo(Find<Button>(form, "cmdProcess")));
+                Assert.Equal(new[] { "View summary?" }, ClickAnswering(Find<Button>(form, "cmdProcess"), AnswerNo));
 
                 var received = _standIns.ReceivedLines();
                 Assert.Equal(2, received.Length);
@@ -102,11 +83,34 @@ namespace OhioDPSPurchaseReporting.Tests
                 Find<RadioButton>(form, "rbTicketNumber").Checked = true;
                 Find<TextBox>(form, "txtBeginTicket").Text = "5001";
                 Find<TextBox>(form, "txtEndTicket").Text = "5001";
-                ClickAnsweringNo(Find<Button>(form, "cmdTest"));
+                ClickAnswering(Find<Button>(form, "cmdTest"), AnswerNo);
 
                 Assert.Empty(_standIns.ReceivedLines());
                 Assert.Contains("TEST_Summary", Logging.summaryfilename);
                 Assert.Contains("1 ticket was successfully uploaded.", ReadLog(Logging.summaryfilename));
+            }
+        }
+
+        [Fact]
+        public void ViewLogOffersThisRunsErrorLog()
+        {
+            using (var form = OpenWindow(_standIns.User()))
+            {
+                Assert.False(Find<Button>(form, "cmdViewLog").Enabled);
+                Find<RadioButton>(form, "rbTicketNumber").Checked = true;
+                Find<TextBox>(form, "txtBeginTicket").Text = "5008";
+                ClickAnswering(Find<Button>(form, "cmdProcess"), AnswerNo);
+                Assert.True(Find<Button>(form, "cmdViewLog").Enabled);
+
+                string offered = null;
+                var captions = ClickAnswering(Find<Button>(form, "cmdViewLog"), dialog =>
+                {
+                    offered = dialog.Controls.OfType<ComboBox>().Single(c => c.Text.EndsWith(".txt")).Text;
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                });
+                Assert.Equal(Path.GetFileName(Logging.errorfilename), offered);
+                // The file was handed to the opener without an error box.
+                Assert.Equal(new[] { "Open" }, captions);
             }
         }
 
