@@ -1,6 +1,6 @@
 -- Tables of the yard system's database that OhioDpsEntities reads, one per mapped entity,
 -- in schema dbo. The database belongs to the yard system; this script builds a copy of
--- these tables for a test database. Columns of value types that no row names default to 0.
+-- these tables for a test database. Number and bit columns that a row leaves out default to 0.
 
 CREATE TABLE [dbo].[Yard] (
     [Id] uniqueidentifier NOT NULL PRIMARY KEY,
