@@ -36,11 +36,7 @@ namespace OhioDPSPurchaseReporting.Tests
                 var yards = Find<ComboBox>(form, "cbYardList");
                 // Enterprise needs a selected yard before Process and Test are enabled.
                 Assert.False(Find<Button>(form, "cmdProcess").Enabled);
-                var until = DateTime.Now.AddSeconds(20);
-                while (yards.SelectedValue == null && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                }
+                WaitForTheYard(form);
 
                 Assert.Equal(new[] { "North Yard", "South Yard" }, yards.Items.Cast<Models.YardModel>().Select(y => y.Name));
                 Assert.Equal(SouthYard, yards.SelectedValue);

@@ -123,6 +123,16 @@ namespace OhioDPSPurchaseReporting.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        /// <summary>The yard list loads in the background: pumps messages until a yard is selected.</summary>
+        public static void WaitForTheYard(Form form)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            while (Find<ComboBox>(form, "cbYardList").SelectedValue == null && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+        }
+
         /// <summary>
         /// Clicks the button and answers each modal window that it opens, message boxes and
         /// dialogs alike; returns their captions.

@@ -32,11 +32,7 @@ namespace OhioDPSPurchaseReporting.Tests
             WriteSettings(saved);
             var form = new ODPSForm();
             form.Show();
-            var until = DateTime.Now.AddSeconds(20);
-            while (Find<ComboBox>(form, "cbYardList").SelectedValue == null && DateTime.Now < until)
-            {
-                Application.DoEvents();
-            }
+            WaitForTheYard(form);
             return form;
         }
 
