@@ -64,7 +64,7 @@ def translate(sql):
 
 def column_type(values):
     sample = next((v for v in values if v is not None), None)
-    for kind, info in ((Bit, b'\x68\x01'), (bool, b'\x68\x01'), (TinyInt, b'\x26\x01'), (BigInt, b'\x26\x08'),
+    for kind, info in ((Bit, b'\x68\x01'), (TinyInt, b'\x26\x01'), (BigInt, b'\x26\x08'),
                        (int, b'\x26\x04'), (float, b'\x6d\x08'), (decimal.Decimal, b'\x6a\x09\x12\x04'),
                        (uuid.UUID, b'\x24\x10'), (datetime.datetime, b'\x6f\x08'), (bytes, b'\xa5\xff\xff')):
         if isinstance(sample, kind):
