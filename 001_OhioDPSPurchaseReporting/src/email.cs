@@ -49,10 +49,14 @@ namespace OhioDPSPurchaseReporting
                 try
                 {
                     client.Send(message);
+                    // The attachment holds the summary log file open until it is disposed.
+                    message.Dispose();
+                    attachment.Dispose();
                 }
                 catch (Exception ex)
                 {
                     message.Dispose();
+                    attachment.Dispose();
                     message = null;
                     Logging.LogError(ex);
                     Logging.WriteToLog("An error was encountered attempting to send the email confirmation.  " + ex, Logging.Logtype.information);

@@ -189,11 +189,17 @@ namespace OhioDPSPurchaseReporting.Tests
             Assert.Contains("RCPT TO:<ops@example.com>", mail);
             Assert.Contains("ODPS purchase upload processed with no errors", mail);
             Assert.Contains("filename=" + Path.GetFileName(Logging.summaryfilename), mail);
+            // Once sent, the summary log is no longer held open by the message.
+            File.Open(Logging.summaryfilename, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 
             // With errors in the run, the subject says so.
             Logging.errorfilename = Logging.summaryfilename;
             email.SendErrorLog(saved);
             Assert.Contains(Directory.GetFiles(_standIns.MailFolder), f => File.ReadAllText(f).Contains("ODPS purchase upload processed with errors"));
+
+            // Nothing listens there: the summary notes that the mail was not sent.
+            saved.SmtpServer = "127.0.0.2";
+            Assert.Contains("An error was encountered attempting to send the email confirmation.", RunSilent(saved));
 
             saved.SmtpServer = "";
             Assert.Contains("Missing required email information.  No email confirmation sent.", RunSilent(saved));
