@@ -134,7 +134,7 @@ namespace OhioDPSPurchaseReporting.WinForm
                     // The email fields are read from the form's text boxes, which the constructor
                     // filled from settings, so a silent run checks the saved values.
                     if (string.IsNullOrEmpty(txtSMTP.Text) || string.IsNullOrEmpty(txtEmailAddress.Text) ||
-                        (chkAuthenticationRequired.Checked && string.IsNullOrEmpty(txtEmailUsername.Text) && string.IsNullOrEmpty(txtEmailPassword.Text)))
+                        (chkAuthenticationRequired.Checked && (string.IsNullOrEmpty(txtEmailUsername.Text) || string.IsNullOrEmpty(txtEmailPassword.Text))))
                     {
                         Logging.WriteToLog("Missing required email information.  No email confirmation sent.", Logging.Logtype.information);
                     }
@@ -328,8 +328,14 @@ namespace OhioDPSPurchaseReporting.WinForm
                 var serializer = new XmlSerializer(typeof(UserInformation));
 
                 var reader = new StreamReader(settingspath);
-                userinfo = (UserInformation)serializer.Deserialize(reader);
-                reader.Close();
+                try
+                {
+                    userinfo = (UserInformation)serializer.Deserialize(reader);
+                }
+                finally
+                {
+                    reader.Close();
+                }
 
                 if (string.IsNullOrEmpty(userinfo.Username))
                 {
@@ -412,8 +418,8 @@ namespace OhioDPSPurchaseReporting.WinForm
         }
 
         /// <summary>
-        /// Builds the settings from the form rather than from UserInformation. This runs on every
-        /// close and after every silent run.
+        /// Builds the settings from the form rather than from UserInformation, except a yard that
+        /// the list cannot give. This runs on every close and after every silent run.
         /// </summary>
         private void SaveUserEntries(bool isSilent = false)
         {
@@ -446,9 +452,10 @@ namespace OhioDPSPurchaseReporting.WinForm
             {
                 userinfo.YardId = yardId;
             }
-            else if (isSilent)
+            else if (isSilent || rbEnterprise.Checked)
             {
-                // A silent run never fills the yard list, so it keeps the saved yard.
+                // A silent run never fills the yard list, and in Enterprise mode the list may not
+                // have loaded yet or the database was unreachable, so the saved yard is kept.
                 userinfo.YardId = UserInformation.YardId;
             }
 

@@ -149,6 +149,18 @@ namespace OhioDPSPurchaseReporting.Tests
             System.Data.SqlClient.SqlConnection.ClearAllPools();
             Assert.Empty(new YardHelper().GetYards());
             Assert.Contains("Unable to create connection to database.", ReadLog(Logging.errorfilename));
+
+            // Closing the window with no yard in the list keeps the saved yard.
+            WriteSettings(new UserInformation { Enterprise = true, YardId = SouthYard });
+            var form = new ODPSForm();
+            form.Show();
+            var until = DateTime.Now.AddSeconds(20);
+            while (Find<ComboBox>(form, "cbYardList").DataSource == null && DateTime.Now < until)
+            {
+                Application.DoEvents();
+            }
+            form.Close();
+            Assert.Equal(SouthYard, ReadSettings().YardId);
         }
     }
 }
