@@ -154,11 +154,7 @@ namespace OhioDPSPurchaseReporting.Tests
             WriteSettings(new UserInformation { Enterprise = true, YardId = SouthYard });
             var form = new ODPSForm();
             form.Show();
-            var until = DateTime.Now.AddSeconds(20);
-            while (Find<ComboBox>(form, "cbYardList").DataSource == null && DateTime.Now < until)
-            {
-                Application.DoEvents();
-            }
+            WaitForTheYard(form);
             form.Close();
             Assert.Equal(SouthYard, ReadSettings().YardId);
         }

@@ -123,11 +123,14 @@ namespace OhioDPSPurchaseReporting.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        /// <summary>The yard list loads in the background: pumps messages until a yard is selected.</summary>
+        /// <summary>
+        /// The yard list loads in the background: pumps messages until it is in the box, which
+        /// selects the saved yard in the same step.
+        /// </summary>
         public static void WaitForTheYard(Form form)
         {
             var until = DateTime.Now.AddSeconds(20);
-            while (Find<ComboBox>(form, "cbYardList").SelectedValue == null && DateTime.Now < until)
+            while (Find<ComboBox>(form, "cbYardList").DataSource == null && DateTime.Now < until)
             {
                 Application.DoEvents();
             }
