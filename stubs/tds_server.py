@@ -8,7 +8,7 @@ own column types (read from the tables' declared types). It answers only what th
 MARS, no transactions, and no T-SQL beyond what SQLite takes once SELECT TOP (n) becomes LIMIT n.
 
     python3 stubs/tds_server.py --port 14330 --db /tmp/yard.sqlite \
-        --schema 001_OhioDPSPurchaseReporting/sql/schema.sql --data tests/data/db
+        --schema OhioDPSPurchaseReporting/sql/schema.sql --data tests/data/db
 
 --schema builds the SQLite file anew; --data loads one <Table>.csv a table (header row of column
 names; an empty cell is left to the column's default; image cells in hex, 0x...).

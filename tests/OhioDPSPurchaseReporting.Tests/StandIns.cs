@@ -31,7 +31,7 @@ namespace OhioDPSPurchaseReporting.Tests
         {
             Directory.CreateDirectory(Work);
             Start("tds_server.py", "--port 14330 --db {0} --schema {1} --data {2}", Path.Combine(Work, "yard.sqlite"),
-                Path.Combine(Root, "001_OhioDPSPurchaseReporting", "sql", "schema.sql"), Path.Combine(Root, "tests", "data", "db"));
+                Path.Combine(Root, "OhioDPSPurchaseReporting", "sql", "schema.sql"), Path.Combine(Root, "tests", "data", "db"));
             Start("jpegger_server.py", "--port 8089 --store {0}", Path.Combine(Root, "tests", "data", "camera"));
             Start("odps_service.py", "--port 8088 --user dealer --password secret --facility OH-1234 --record {0}", Received);
             Start("smtp_sink.py", "--port 25 --folder {0}", MailFolder);
