@@ -294,9 +294,7 @@ namespace OhioDPSPurchaseReporting.WinForm
             var otherErrors = transferresults.errorlist.Count(v => !v.dataIntegrityError);
 
 
-            (dataintegrityerrors == 0 ? (Action<string>)((str) => { Logging.WriteToLog(str, Logging.Logtype.information); }) : (str) => { Logging.WriteToLog(str, Logging.Logtype.information); })(
-
-                (dataintegrityerrors == 0 ? string.Format("No data integrity errors were returned.") : dataintegrityerrors.ToString() + " ticket" + ((dataintegrityerrors == 1) ? " was " : "s were ") + "not uploaded due to data integrity errors." + string.Format("\r\nLog file :: {0}", Logging.errorfilename)));
+            Logging.WriteToLog(dataintegrityerrors == 0 ? "No data integrity errors were returned." : dataintegrityerrors.ToString() + " ticket" + ((dataintegrityerrors == 1) ? " was " : "s were ") + "not uploaded due to data integrity errors." + string.Format("\r\nLog file :: {0}", Logging.errorfilename), Logging.Logtype.information);
 
 
             if (otherErrors > 0)
