@@ -1,7 +1,6 @@
 using System;
 using System.Net.Mail;
 using System.Net;
-using System.Configuration;
 using _dragonflyTracingLib;
 
 namespace OhioDPSPurchaseReporting
@@ -19,8 +18,7 @@ namespace OhioDPSPurchaseReporting
         /// </summary>
         public static void SendErrorLog(UserInformation userinfo)
         {
-            var smtphost = ConfigurationManager.AppSettings["SMTPHost"];
-            var attachtmentpath = Logging.summaryfilename;
+            var attachmentpath = Logging.summaryfilename;
             var now = DateTime.Now;
 
             // To
@@ -34,7 +32,7 @@ namespace OhioDPSPurchaseReporting
             message.Subject = string.Format("{0} ODPS purchase upload processed with {1}", now, (string.IsNullOrEmpty(Logging.errorfilename) ? "no " : "") + "errors");
             message.Body = string.Format("Attached you'll find the result of the ODPS purchase upload attempted {0}.  Please review the file, make necessary corrections, and re-submit problem tickets if needed.", now);
             // Attachment
-            Attachment attachment = new Attachment(attachtmentpath);
+            Attachment attachment = new Attachment(attachmentpath);
             // The attachment is the summary log, not the error log. The operator therefore gets
             // the full result whether or not errors occurred.
             message.Attachments.Add(attachment);
