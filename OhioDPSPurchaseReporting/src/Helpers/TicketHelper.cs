@@ -352,7 +352,7 @@ namespace OhioDPSPurchaseReporting.Helpers
                 {
                     var strReceiptNumber = receiptNumber.ToString();
                     var accountsPayableCashier = ohioDpsEntities.AccountsPayableCashiers.Where
-                        (accountsPayableCashier => accountsPayableCashier.ReceiptNumber == strReceiptNumber)
+                        (cashier => cashier.ReceiptNumber == strReceiptNumber)
                         .FirstOrDefault();
                     if (accountsPayableCashier != null)
                     {
